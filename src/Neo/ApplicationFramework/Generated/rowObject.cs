@@ -189,7 +189,7 @@ namespace Neo.ApplicationFramework.Generated
             }
             catch (Exception e)
             {
-                errMsg += "[" + index + "] Fel vid inläsning av meny.csv\r\n" + e.Message;
+                errMsg += "[" + index + "] Fel vid inläsning av meny.csv\r\n" + e.Message + "\r\n";
             }
         }
 
@@ -286,7 +286,7 @@ namespace Neo.ApplicationFramework.Generated
              
             errMsg = "";
 
-            string projectFilePath = @"Project Files\";
+            string projectFilePath = "Project Files" + Path.DirectorySeparatorChar;
             if (System.Environment.OSVersion.Platform == System.PlatformID.WinCE)
             {
                 projectFilePath = @"\FlashDrive\Project\Project files\";
@@ -302,12 +302,10 @@ namespace Neo.ApplicationFramework.Generated
                 foreach (var item in filesInfo)
                 {
                     
-                    string fileName = projectFilePath + item;
+                    string fileName = projectFilePath + item.Name;
 
                     if (File.Exists(fileName))
                     {
-                        // This reset keeps only the messages from the last file read.
-                        errMsg = "";
                         using (StreamReader sr = new StreamReader(fileName))
                         {
                             // Skips the header line.
@@ -322,7 +320,7 @@ namespace Neo.ApplicationFramework.Generated
                         }
                     }
                     else
-                        errMsg += "Filen " + item + " (" + file + ") hittades inte.\r\n";
+                        errMsg += "Filen " + item.Name + " (" + file + ") hittades inte.\r\n";
                 }
             }
             else
