@@ -150,22 +150,18 @@ namespace Neo.ApplicationFramework.Generated
 
         static bool StringToInt(object parameter, out int value)
         {
-            bool result;
-
             value = 0;
 
             try
             {
                 value = Convert.ToInt32(parameter);
-                result = true;
+                return true;
             }
             catch
             {
                 value = 1;
-                result = false;
+                return false;
             }
-
-            return result;
         }
 
         /// <summary>
